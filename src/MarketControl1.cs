@@ -117,6 +117,16 @@ public class MarketControl1 : MonoBehaviour
     public Image blkT;
 
     /// <summary>
+    /// Runs every frame: reads the player's balance from the same "MoneyAmount" key that the game
+    /// and the other shop keep, and shows it.
+    /// </summary>
+    void Update()
+    {
+        moneyAmount = PlayerPrefs.GetInt("MoneyAmount");
+        moneyAmountText.text = "" + moneyAmount;
+    }
+
+    /// <summary>
     /// Red costs nothing. Pressing it always ends with red as the active colour.
     /// </summary>
     public void redButton()
