@@ -50,10 +50,12 @@ public static class Player
     /// <summary>A UI button: calls the public method of a script on the object, then runs one frame.</summary>
     public static void Click(string objectName, string method)
     {
-        var script = Find(objectName).GetComponents<MonoBehaviour>()
-            .FirstOrDefault(s => s.GetType().GetMethod(method, Type.EmptyTypes) != null)
-            ?? throw new ArgumentException($"{objectName} has no script with a method {method}");
-        script.GetType().GetMethod(method, Type.EmptyTypes).Invoke(script, BindingFlags.DoNotWrapExceptions, null, null, null);
+        var (script, found) = Find(objectName).GetComponents<MonoBehaviour>()
+            .Select(s => (s, s.GetType().GetMethod(method, Type.EmptyTypes)))
+            .FirstOrDefault(p => p.Item2 != null);
+        if (found == null)
+            throw new ArgumentException($"{objectName} has no script with a method {method}");
+        found.Invoke(script, BindingFlags.DoNotWrapExceptions, null, null, null);
         Engine.RunFrame(FrameTime);
     }
 
