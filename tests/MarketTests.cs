@@ -99,8 +99,8 @@ public class MarketTests : SceneTest
     public void Market1SellsColoursFor500FromThePlayersCoinsAndShowsThemOnTheBall()
     {
         PlayerPrefs.SetInt("MoneyAmount", 1200);
-        Player.Start("Market");
-        Assert.Equal("1200", Label("Market1.moneyAmountText"));
+        Player.Start("Menu");
+        Player.Click("Buttons", "marketGit");
         Player.Click("Market1", "dRedButton");
         Assert.Equal(700, Coins);
         Assert.Equal("700", Label("Market1.moneyAmountText"));

@@ -36,7 +36,8 @@ namespace UnityEngine
 
         /// <summary>
         /// One frame: Start, Update, the bodies' step, the Invoke calls that are due, then the scene
-        /// load that was asked for during the frame.
+        /// load that was asked for during the frame and the new scene's first frame, so that no touch
+        /// or click of the player reaches a scene before it.
         /// </summary>
         public static void RunFrame(float frameTime)
         {
@@ -58,7 +59,10 @@ namespace UnityEngine
                 Call(due.target, due.method);
             }
             if (pendingScene != null)
+            {
                 Load(pendingScene);
+                RunFrame(frameTime);
+            }
         }
 
         /// <summary>
