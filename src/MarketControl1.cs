@@ -3,8 +3,9 @@ using UnityEngine.UI;
 using UnityEngine.Advertisements;
 
 /// <summary>
-/// Shop screen controller. Each colour has a bool flag, a sprite and up to four UI elements, and
-/// every button handler follows the same two-step pattern: buy if needed, then select.
+/// Shop screen controller. Each colour has a selection flag, a bought flag, a sprite and up to four
+/// UI elements, and every button handler follows the same two-step pattern: buy if needed, then
+/// select.
 /// </summary>
 public class MarketControl1 : MonoBehaviour
 {
@@ -19,8 +20,8 @@ public class MarketControl1 : MonoBehaviour
 
     /// <summary>
     /// One flag per colour. Selecting a colour sets its own flag and clears all the others, so the
-    /// flags work both as the active-colour marker and as the purchase gate. Each is saved under a
-    /// PlayerPrefs key spelled like the field name.
+    /// flags mark the active colour. Each is saved under a PlayerPrefs key spelled like the field
+    /// name.
     /// </summary>
     public bool red;
     public bool dred;
@@ -36,6 +37,11 @@ public class MarketControl1 : MonoBehaviour
     public bool wht;
     public bool gry;
     public bool blk;
+    /// <summary>
+    /// Bought flags of the paid colours: set once the colour is paid for, saved under their field
+    /// names and loaded by Start, they are the purchase gate.
+    /// </summary>
+    public bool dredB, ylwB, dylwB, lbluB, bluB, orgB, lgrnB, grnB, pnkB, prpB, whtB, gryB, blkB;
     /// <summary>
     /// Sprites assigned to the ball's SpriteRenderer when the matching colour is chosen.
     /// </summary>
@@ -117,6 +123,26 @@ public class MarketControl1 : MonoBehaviour
     public Image blkT;
 
     /// <summary>
+    /// Loads the colours bought on earlier visits; a key that was never saved reads as not bought.
+    /// </summary>
+    void Start()
+    {
+        dredB = PlayerPrefs.GetInt("dredB") == 1;
+        ylwB = PlayerPrefs.GetInt("ylwB") == 1;
+        dylwB = PlayerPrefs.GetInt("dylwB") == 1;
+        lbluB = PlayerPrefs.GetInt("lbluB") == 1;
+        bluB = PlayerPrefs.GetInt("bluB") == 1;
+        orgB = PlayerPrefs.GetInt("orgB") == 1;
+        lgrnB = PlayerPrefs.GetInt("lgrnB") == 1;
+        grnB = PlayerPrefs.GetInt("grnB") == 1;
+        pnkB = PlayerPrefs.GetInt("pnkB") == 1;
+        prpB = PlayerPrefs.GetInt("prpB") == 1;
+        whtB = PlayerPrefs.GetInt("whtB") == 1;
+        gryB = PlayerPrefs.GetInt("gryB") == 1;
+        blkB = PlayerPrefs.GetInt("blkB") == 1;
+    }
+
+    /// <summary>
     /// Runs every frame: reads the player's balance from the same "MoneyAmount" key that the game
     /// and the other shop keep, and shows it.
     /// </summary>
@@ -178,28 +204,28 @@ public class MarketControl1 : MonoBehaviour
         }
     }
     /// <summary>
-    /// Deducts 500 coins and selects the colour when its flag is off and the balance allows. If the
-    /// flag is already on, it only re-selects. If the flag is off and there are fewer than 500
-    /// coins, nothing changes except that the balance is saved again.
+    /// Deducts 500 coins and selects the colour when it is not bought yet and the balance allows.
+    /// If it was bought before, it only re-selects. If it is not bought and there are fewer than
+    /// 500 coins, nothing changes except that the balance is saved again.
     /// </summary>
     public void dRedButton()
     {
-        // Both conditions are needed. The flag check keeps an already-on colour from being charged
-        // again, and the balance check keeps the subtraction from going negative.
-        if (dred == false && moneyAmount >= 500)
+        // Both conditions are needed. The bought check keeps a colour that was paid for from being
+        // charged again, and the balance check keeps the subtraction from going negative.
+        if (dredB == false && moneyAmount >= 500)
         {
             moneyAmount -= 500;
             ball.GetComponent<SpriteRenderer>().sprite = dredS;
-            // The flag must be set before the second if. That is what makes a successful purchase
-            // fall straight through into selection within the same press.
-            dred = true;
-            PlayerPrefs.SetInt("dred", dred ? 1 : 0);
+            // The bought flag must be set before the second if. That is what makes a successful
+            // purchase fall straight through into selection within the same press.
+            dredB = true;
+            PlayerPrefs.SetInt("dredB", dredB ? 1 : 0);
         }
         ;
 
-        // This runs after a fresh purchase as well as on a repeat press of an active colour. A
-        // failed purchase leaves the flag false, so this block is skipped.
-        if (dred == true)
+        // This runs after a fresh purchase as well as on a press of a colour bought before. A
+        // failed purchase leaves the bought flag false, so this block is skipped.
+        if (dredB == true)
         {
             ball.GetComponent<SpriteRenderer>().sprite = dredS;
             red = false;
@@ -217,8 +243,6 @@ public class MarketControl1 : MonoBehaviour
             gry = false;
             blk = false;
             PlayerPrefs.SetInt("red", red ? 1 : 0);
-            // This writes the same value the purchase block may already have saved. Repeating it
-            // is harmless because SetInt overwrites the key.
             PlayerPrefs.SetInt("dred", dred ? 1 : 0);
             PlayerPrefs.SetInt("ylw", ylw ? 1 : 0);
             PlayerPrefs.SetInt("dylw", dylw ? 1 : 0);
@@ -247,18 +271,18 @@ public class MarketControl1 : MonoBehaviour
     /// </summary>
     public void yellowButton()
     {
-        // Buying requires ylw to be off and at least 500 coins.
-        if (ylw == false && moneyAmount >= 500)
+        // Buying requires ylw not to be bought yet and at least 500 coins.
+        if (ylwB == false && moneyAmount >= 500)
         {
             moneyAmount -= 500;
             ball.GetComponent<SpriteRenderer>().sprite = ylwS;
-            ylw = true;
+            ylwB = true;
 
-            PlayerPrefs.SetInt("ylw", ylw ? 1 : 0);
+            PlayerPrefs.SetInt("ylwB", ylwB ? 1 : 0);
         }
-        // Selection runs after a purchase or on a repeat press of ylw when it is already on. It
+        // Selection runs after a purchase or on a press of ylw when it was bought before. It
         // clears the other thirteen flags.
-        if (ylw == true)
+        if (ylwB == true)
         {
             ball.GetComponent<SpriteRenderer>().sprite = ylwS;
             red = false;
@@ -298,24 +322,25 @@ public class MarketControl1 : MonoBehaviour
         PlayerPrefs.SetInt("MoneyAmount", moneyAmount);
     }
     /// <summary>
-    /// Buy-then-select for dylw. This handler does not assign a sprite to the ball.
+    /// Buy-then-select for dylw.
     /// </summary>
     public void dYellowButton()
     {
-        // The purchase happens only when dylw is off and the balance is at least 500.
-        if (dylw == false && moneyAmount >= 500)
+        // The purchase happens only when dylw is not bought yet and the balance is at least 500.
+        if (dylwB == false && moneyAmount >= 500)
         {
             moneyAmount -= 500;
 
-            dylw = true;
+            dylwB = true;
 
-            PlayerPrefs.SetInt("dylw", dylw ? 1 : 0);
+            PlayerPrefs.SetInt("dylwB", dylwB ? 1 : 0);
         }
         ;
 
         // The selection block clears the other flags and updates the dylw UI.
-        if (dylw == true)
+        if (dylwB == true)
         {
+            ball.GetComponent<SpriteRenderer>().sprite = dylwS;
             red = false;
             dred = false;
             ylw = false;
@@ -351,21 +376,22 @@ public class MarketControl1 : MonoBehaviour
         PlayerPrefs.SetInt("MoneyAmount", moneyAmount);
     }
     /// <summary>
-    /// Buy-then-select for lblu. This handler does not assign a sprite to the ball.
+    /// Buy-then-select for lblu.
     /// </summary>
     public void lBlueButton()
     {
-        // The purchase happens only when lblu is off and the balance is at least 500.
-        if (lblu == false && moneyAmount >= 500)
+        // The purchase happens only when lblu is not bought yet and the balance is at least 500.
+        if (lbluB == false && moneyAmount >= 500)
         {
             moneyAmount -= 500;
-            lblu = true;
-            PlayerPrefs.SetInt("lblu", lblu ? 1 : 0);
+            lbluB = true;
+            PlayerPrefs.SetInt("lbluB", lbluB ? 1 : 0);
         }
         ;
-        // This selects lblu after a purchase or when it is already on.
-        if (lblu == true)
+        // This selects lblu after a purchase or when it was bought before.
+        if (lbluB == true)
         {
+            ball.GetComponent<SpriteRenderer>().sprite = lbluS;
             red = false;
             dred = false;
             ylw = false;
@@ -401,21 +427,22 @@ public class MarketControl1 : MonoBehaviour
         PlayerPrefs.SetInt("MoneyAmount", moneyAmount);
     }
     /// <summary>
-    /// Buy-then-select for blu. This handler does not assign a sprite to the ball.
+    /// Buy-then-select for blu.
     /// </summary>
     public void blueButton()
     {
-        // The purchase happens only when blu is off and the balance is at least 500.
-        if (blu == false && moneyAmount >= 500)
+        // The purchase happens only when blu is not bought yet and the balance is at least 500.
+        if (bluB == false && moneyAmount >= 500)
         {
             moneyAmount -= 500;
-            blu = true;
-            PlayerPrefs.SetInt("blu", blu ? 1 : 0);
+            bluB = true;
+            PlayerPrefs.SetInt("bluB", bluB ? 1 : 0);
         }
         ;
-        // This selects blu after a purchase or when it is already on.
-        if (blu == true)
+        // This selects blu after a purchase or when it was bought before.
+        if (bluB == true)
         {
+            ball.GetComponent<SpriteRenderer>().sprite = bluS;
             red = false;
             dred = false;
             ylw = false;
@@ -451,21 +478,22 @@ public class MarketControl1 : MonoBehaviour
         PlayerPrefs.SetInt("MoneyAmount", moneyAmount);
     }
     /// <summary>
-    /// Buy-then-select for org. This handler does not assign a sprite to the ball.
+    /// Buy-then-select for org.
     /// </summary>
     public void orangeButton()
     {
-        // The purchase happens only when org is off and the balance is at least 500.
-        if (org == false && moneyAmount >= 500)
+        // The purchase happens only when org is not bought yet and the balance is at least 500.
+        if (orgB == false && moneyAmount >= 500)
         {
             moneyAmount -= 500;
-            org = true;
-            PlayerPrefs.SetInt("org", org ? 1 : 0);
+            orgB = true;
+            PlayerPrefs.SetInt("orgB", orgB ? 1 : 0);
         }
         ;
-        // This selects org after a purchase or when it is already on.
-        if (org == true)
+        // This selects org after a purchase or when it was bought before.
+        if (orgB == true)
         {
+            ball.GetComponent<SpriteRenderer>().sprite = orgS;
             red = false;
             dred = false;
             ylw = false;
@@ -501,21 +529,22 @@ public class MarketControl1 : MonoBehaviour
         PlayerPrefs.SetInt("MoneyAmount", moneyAmount);
     }
     /// <summary>
-    /// Buy-then-select for lgrn. This handler does not assign a sprite to the ball.
+    /// Buy-then-select for lgrn.
     /// </summary>
     public void lGreenButton()
     {
-        // The purchase happens only when lgrn is off and the balance is at least 500.
-        if (lgrn == false && moneyAmount >= 500)
+        // The purchase happens only when lgrn is not bought yet and the balance is at least 500.
+        if (lgrnB == false && moneyAmount >= 500)
         {
             moneyAmount -= 500;
-            lgrn = true;
-            PlayerPrefs.SetInt("lgrn", lgrn ? 1 : 0);
+            lgrnB = true;
+            PlayerPrefs.SetInt("lgrnB", lgrnB ? 1 : 0);
         }
         ;
-        // This selects lgrn after a purchase or when it is already on.
-        if (lgrn == true)
+        // This selects lgrn after a purchase or when it was bought before.
+        if (lgrnB == true)
         {
+            ball.GetComponent<SpriteRenderer>().sprite = lgrnS;
             red = false;
             dred = false;
             ylw = false;
@@ -551,21 +580,22 @@ public class MarketControl1 : MonoBehaviour
         PlayerPrefs.SetInt("MoneyAmount", moneyAmount);
     }
     /// <summary>
-    /// Buy-then-select for grn. This handler does not assign a sprite to the ball.
+    /// Buy-then-select for grn.
     /// </summary>
     public void greenButton()
     {
-        // The purchase happens only when grn is off and the balance is at least 500.
-        if (grn == false && moneyAmount >= 500)
+        // The purchase happens only when grn is not bought yet and the balance is at least 500.
+        if (grnB == false && moneyAmount >= 500)
         {
             moneyAmount -= 500;
-            grn = true;
-            PlayerPrefs.SetInt("grn", grn ? 1 : 0);
+            grnB = true;
+            PlayerPrefs.SetInt("grnB", grnB ? 1 : 0);
         }
         ;
-        // This selects grn after a purchase or when it is already on.
-        if (grn == true)
+        // This selects grn after a purchase or when it was bought before.
+        if (grnB == true)
         {
+            ball.GetComponent<SpriteRenderer>().sprite = grnS;
             red = false;
             dred = false;
             ylw = false;
@@ -601,21 +631,22 @@ public class MarketControl1 : MonoBehaviour
         PlayerPrefs.SetInt("MoneyAmount", moneyAmount);
     }
     /// <summary>
-    /// Buy-then-select for pnk. This handler does not assign a sprite to the ball.
+    /// Buy-then-select for pnk.
     /// </summary>
     public void pnkButton()
     {
-        // The purchase happens only when pnk is off and the balance is at least 500.
-        if (pnk == false && moneyAmount >= 500)
+        // The purchase happens only when pnk is not bought yet and the balance is at least 500.
+        if (pnkB == false && moneyAmount >= 500)
         {
             moneyAmount -= 500;
-            pnk = true;
-            PlayerPrefs.SetInt("pnk", pnk ? 1 : 0);
+            pnkB = true;
+            PlayerPrefs.SetInt("pnkB", pnkB ? 1 : 0);
         }
         ;
-        // This selects pnk after a purchase or when it is already on.
-        if (pnk == true)
+        // This selects pnk after a purchase or when it was bought before.
+        if (pnkB == true)
         {
+            ball.GetComponent<SpriteRenderer>().sprite = pnkS;
             red = false;
             dred = false;
             ylw = false;
@@ -651,21 +682,22 @@ public class MarketControl1 : MonoBehaviour
         PlayerPrefs.SetInt("MoneyAmount", moneyAmount);
     }
     /// <summary>
-    /// Buy-then-select for prp. This handler does not assign a sprite to the ball.
+    /// Buy-then-select for prp.
     /// </summary>
     public void purpleButton()
     {
-        // The purchase happens only when prp is off and the balance is at least 500.
-        if (prp == false && moneyAmount >= 500)
+        // The purchase happens only when prp is not bought yet and the balance is at least 500.
+        if (prpB == false && moneyAmount >= 500)
         {
             moneyAmount -= 500;
-            prp = true;
-            PlayerPrefs.SetInt("prp", prp ? 1 : 0);
+            prpB = true;
+            PlayerPrefs.SetInt("prpB", prpB ? 1 : 0);
         }
         ;
-        // This selects prp after a purchase or when it is already on.
-        if (prp == true)
+        // This selects prp after a purchase or when it was bought before.
+        if (prpB == true)
         {
+            ball.GetComponent<SpriteRenderer>().sprite = prpS;
             red = false;
             dred = false;
             ylw = false;
@@ -701,21 +733,22 @@ public class MarketControl1 : MonoBehaviour
         PlayerPrefs.SetInt("MoneyAmount", moneyAmount);
     }
     /// <summary>
-    /// Buy-then-select for wht. This handler does not assign a sprite to the ball.
+    /// Buy-then-select for wht.
     /// </summary>
     public void whiteButton()
     {
-        // The purchase happens only when wht is off and the balance is at least 500.
-        if (wht == false && moneyAmount >= 500)
+        // The purchase happens only when wht is not bought yet and the balance is at least 500.
+        if (whtB == false && moneyAmount >= 500)
         {
             moneyAmount -= 500;
-            wht = true;
-            PlayerPrefs.SetInt("wht", wht ? 1 : 0);
+            whtB = true;
+            PlayerPrefs.SetInt("whtB", whtB ? 1 : 0);
         }
         ;
-        // This selects wht after a purchase or when it is already on.
-        if (wht == true)
+        // This selects wht after a purchase or when it was bought before.
+        if (whtB == true)
         {
+            ball.GetComponent<SpriteRenderer>().sprite = whtS;
             red = false;
             dred = false;
             ylw = false;
@@ -751,21 +784,22 @@ public class MarketControl1 : MonoBehaviour
         PlayerPrefs.SetInt("MoneyAmount", moneyAmount);
     }
     /// <summary>
-    /// Buy-then-select for gry. This handler does not assign a sprite to the ball.
+    /// Buy-then-select for gry.
     /// </summary>
     public void greyButton()
     {
-        // The purchase happens only when gry is off and the balance is at least 500.
-        if (gry == false && moneyAmount >= 500)
+        // The purchase happens only when gry is not bought yet and the balance is at least 500.
+        if (gryB == false && moneyAmount >= 500)
         {
             moneyAmount -= 500;
-            gry = true;
-            PlayerPrefs.SetInt("gry", gry ? 1 : 0);
+            gryB = true;
+            PlayerPrefs.SetInt("gryB", gryB ? 1 : 0);
         }
         ;
-        // This selects gry after a purchase or when it is already on.
-        if (gry == true)
+        // This selects gry after a purchase or when it was bought before.
+        if (gryB == true)
         {
+            ball.GetComponent<SpriteRenderer>().sprite = gryS;
             red = false;
             dred = false;
             ylw = false;
@@ -801,21 +835,22 @@ public class MarketControl1 : MonoBehaviour
         PlayerPrefs.SetInt("MoneyAmount", moneyAmount);
     }
     /// <summary>
-    /// Buy-then-select for blk. This handler does not assign a sprite to the ball.
+    /// Buy-then-select for blk.
     /// </summary>
     public void blackButton()
     {
-        // The purchase happens only when blk is off and the balance is at least 500.
-        if (blk == false && moneyAmount >= 500)
+        // The purchase happens only when blk is not bought yet and the balance is at least 500.
+        if (blkB == false && moneyAmount >= 500)
         {
             moneyAmount -= 500;
-            blk = true;
-            PlayerPrefs.SetInt("blk", blk ? 1 : 0);
+            blkB = true;
+            PlayerPrefs.SetInt("blkB", blkB ? 1 : 0);
         }
         ;
-        // This selects blk after a purchase or when it is already on.
-        if (blk == true)
+        // This selects blk after a purchase or when it was bought before.
+        if (blkB == true)
         {
+            ball.GetComponent<SpriteRenderer>().sprite = blkS;
             red = false;
             dred = false;
             ylw = false;

@@ -111,6 +111,18 @@ public class MarketTests : SceneTest
         Assert.Equal("RedBall", Get<SpriteRenderer>("Ball").sprite.name);
         Assert.Equal(200, Coins);
 
+        // A colour bought before is selected again for free, on this visit and on the next.
+        Player.Click("Market1", "dRedButton");
+        Assert.Equal("DRedBall", Get<SpriteRenderer>("Ball").sprite.name);
+        Player.Click("Buttons", "anaMenuGit");
+        Player.Click("Buttons", "marketGit");
+        Player.Click("Market1", "yellowButton");
+        Assert.Equal("YellowBall", Get<SpriteRenderer>("Ball").sprite.name);
+        Assert.Equal(200, Coins);
+
+        Player.Click("Market", "deleteAll");
+        Player.Click("Buttons", "anaMenuGit");
+        Player.Click("Buttons", "marketGit");
         foreach (var (button, colour) in Colours)
         {
             Save(499);
@@ -125,6 +137,7 @@ public class MarketTests : SceneTest
             Assert.False(Shown($"Market1.{colour}BT"));
             Assert.True(Shown($"Market1.{colour}ST"));
             Assert.True(Shown($"Market1.{colour}T"));
+            Assert.Equal(Skins.First(s => s.flag == colour).sprite, Get<SpriteRenderer>("Ball").sprite.name);
         }
     }
 }
