@@ -1162,9 +1162,7 @@ public class MarketControl : MonoBehaviour {
     void Start()
     {
 
-        // red is not loaded from storage. It starts false on every load of this scene, so its tick
-        // shows only after redButton is pressed in the current session.
-        red = false;
+        red = PlayerPrefs.GetInt("red") == 1;
         dylw = PlayerPrefs.GetInt("dylw") == 1;
         lblu = PlayerPrefs.GetInt("lblu") == 1;
         blu = PlayerPrefs.GetInt("blu") == 1;
