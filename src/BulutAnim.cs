@@ -8,7 +8,7 @@ public class bulutAnim : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         Rigidbody2D rb = cisim.GetComponent<Rigidbody2D>();
-        // Set once; at 60 fps, 4 × 0.0167 ≈ 0.07 units/s to the right.
-        cisim.velocity = Vector2.right * bulutHiz * Time.deltaTime;
+        // Set once, in units per second: bulutHiz (4 by default) to the right, at any frame rate.
+        cisim.velocity = Vector2.right * bulutHiz;
 	}
 }

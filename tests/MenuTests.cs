@@ -34,6 +34,12 @@ public class MenuTests : SceneTest
         Assert.Equal(drifting.y, Get<Transform>("Cloud").position.y);
         Assert.True(Get<Transform>("RisingCloud").position.y > rising.y);
         Assert.Equal(rising.x, Get<Transform>("RisingCloud").position.x);
+
+        // A slower device starts them at the same speeds.
+        var speeds = (Get<Rigidbody2D>("Cloud").velocity, Get<Rigidbody2D>("RisingCloud").velocity);
+        Engine.Start("Menu");
+        Engine.RunFrame(1f / 30);
+        Assert.Equal(speeds, (Get<Rigidbody2D>("Cloud").velocity, Get<Rigidbody2D>("RisingCloud").velocity));
     }
 
     [Fact]
