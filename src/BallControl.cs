@@ -355,10 +355,12 @@ public class BallControl : MonoBehaviour {
                     PlayerPrefs.SetInt("bestKayit", enYuksekPuan);
                 }
                 // Invoke waits one second of scaled time before leaving. Zeroing the push values
-                // meanwhile makes arrow input stop moving the ball.
+                // meanwhile makes arrow input stop moving the ball, and switching this script off
+                // keeps Update from restoring them at a score of 5, 10, 20 or 30.
                 Invoke("rMenuyeDon", 1);
                 hiz = 0f;
                 edFors = 0f;
+                enabled = false;
             }
 
     }
